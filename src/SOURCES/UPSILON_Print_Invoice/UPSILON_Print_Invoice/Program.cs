@@ -36,7 +36,7 @@ namespace UPSILON_Print_Invoice
             process.WaitForInputIdle();
             Thread.Sleep(5000);
 
-            if (!process.CloseMainWindow())
+            if (!process.HasExited && !process.CloseMainWindow())
             {
                 process.Kill();
             }
