@@ -32,7 +32,7 @@ namespace UPSILON_Print_Invoice
 
             process.StartInfo.Arguments = ps.PrinterName;
 
-            process.Start();
+            if (!process.Start()) return;
             process.WaitForInputIdle();
             Thread.Sleep(5000);
 
