@@ -20,7 +20,6 @@ namespace UPSILON_Print_Invoice
                 Verb = "Printto",
                 CreateNoWindow = true,
                 FileName = filePath,
-                
                 WindowStyle = ProcessWindowStyle.Hidden
             };
 
